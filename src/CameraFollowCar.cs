@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class CameraFollowCar : MonoBehaviour
+{
+    public string backMusicName;
+
+    public void StopBackMusic()
+    {
+        audio.Stop();
+    }
+}
